@@ -16,17 +16,6 @@ namespace MelbeMex.Transport.CE.API
     /// oldProtocol selects which packet format the handler must build from the same payload.
     /// </summary>
     public delegate void SendMessageToMcc (byte[] data, int channel, MCCPacketType packetType, bool oldProtocol);
-
-    /// <summary>
-    /// Separates a lost connection from a connected receiver that is switched off, which a bool
-    /// could not express.
-    /// </summary>
-    public enum TriStateStatus
-    {
-        Disconnected,
-        Connected_Off,
-        Connected_On
-    }
 }
 
 namespace MelbeMex.Transport.CE.API.Events
