@@ -25,6 +25,8 @@ namespace MelbeMex.Transport.CE.API
         private System.Threading.Timer _resetTimer;
         private bool _awaitingReset;
         private bool _oneOffRuleBreak;
+        // Guards the state and timers, which the caller's thread and the timer callbacks share.
+        private object _lock = new object();
         #endregion
 
         #region Accessors
@@ -102,19 +104,22 @@ namespace MelbeMex.Transport.CE.API
         /// <param name="state"></param>
         public void RuleStateChanged(bool state)
         {
-            // Repeating the current state does nothing. Any real change cancels a pending duration
-            // wait, so clearing the breach before the duration ends means no report.
-            if (_state != state)
+            lock (_lock)
             {
-                _state = state;
-                StopDurationTimer();
-
-                if (_state)
+                // Repeating the current state does nothing. Any real change cancels a pending duration
+                // wait, so clearing the breach before the duration ends means no report.
+                if (_state != state)
                 {
-                    // While awaiting reset, the duration wait is left to ResetTimerFinished.
-                    if (!_awaitingReset)
+                    _state = state;
+                    StopDurationTimer();
+
+                    if (_state)
                     {
-                        CheckDuration();
+                        // While awaiting reset, the duration wait is left to ResetTimerFinished.
+                        if (!_awaitingReset)
+                        {
+                            CheckDuration();
+                        }
                     }
                 }
             }
@@ -122,12 +127,15 @@ namespace MelbeMex.Transport.CE.API
 
         public void OneOffRuleBreak()
         {
-            // One-off breaks during the reset period are dropped.
-            if (!_awaitingReset)
+            lock (_lock)
             {
-                //So that the one off rule breaking for non state based rules work correctly
-                _oneOffRuleBreak = true;
-                RuleStateChanged(true);
+                // One-off breaks during the reset period are dropped.
+                if (!_awaitingReset)
+                {
+                    //So that the one off rule breaking for non state based rules work correctly
+                    _oneOffRuleBreak = true;
+                    RuleStateChanged(true);
+                }
             }
         }
 
@@ -138,14 +146,13 @@ namespace MelbeMex.Transport.CE.API
         private void CheckDuration()
         {
             // Timer due times are in milliseconds, and Timeout.Infinite as the period makes it
-            // fire once. A duration of zero or less breaks the rule at once.
+            // fire once. A duration of zero or less breaks the rule at once. The timer is its own
+            // callback state, so DurationTimerFinished can tell a stopped or replaced timer's callback.
             if (_duration > 0)
             {
                 _durationTimer = new System.Threading.Timer(
-                    new System.Threading.TimerCallback(DurationTimerFinished),
-                    null,
-                    _duration,
-                    Timeout.Infinite);
+                    new System.Threading.TimerCallback(DurationTimerFinished));
+                _durationTimer.Change(_duration, Timeout.Infinite);
             }
             else
             {
@@ -195,13 +202,19 @@ namespace MelbeMex.Transport.CE.API
         /// <param name="state"></param>
         private void DurationTimerFinished(object state)
         {
-            StopDurationTimer();
-
-            // The state is checked again because the breach may have cleared while this callback
-            // was queued.
-            if (_state)
+            lock (_lock)
             {
-                BreakRule();
+                // A callback queued by a timer that was stopped or replaced since does nothing.
+                if (state != _durationTimer)
+                {
+                    return;
+                }
+                StopDurationTimer();
+
+                if (_state)
+                {
+                    BreakRule();
+                }
             }
         }
 
@@ -212,16 +225,19 @@ namespace MelbeMex.Transport.CE.API
         /// <param name="state"></param>
         private void ResetTimerFinished(object state)
         {
-            StopResetTimer();
-            // Cleared before CheckDuration so a later state change can start a new duration wait.
-            _awaitingReset = false;
-
-            // While still broken, a fresh duration wait starts, so a continuous breach is reported
-            // once per reset plus duration. With duration 2000 and reset 10000, reports come at
-            // 2s, 14s, 26s and so on.
-            if (_state)
+            lock (_lock)
             {
-                CheckDuration();
+                StopResetTimer();
+                // Cleared before CheckDuration so a later state change can start a new duration wait.
+                _awaitingReset = false;
+
+                // While still broken, a fresh duration wait starts, so a continuous breach is reported
+                // once per reset plus duration. With duration 2000 and reset 10000, reports come at
+                // 2s, 14s, 26s and so on.
+                if (_state)
+                {
+                    CheckDuration();
+                }
             }
         }
 
@@ -250,8 +266,11 @@ namespace MelbeMex.Transport.CE.API
         /// </summary>
         public void Dispose()
         {
-            StopDurationTimer();
-            StopResetTimer();
+            lock (_lock)
+            {
+                StopDurationTimer();
+                StopResetTimer();
+            }
         }
         #endregion
 
