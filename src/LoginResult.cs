@@ -22,7 +22,7 @@ namespace MelbeMex.Transport.CE.API
         /// Success depends only on whether a failure message was given. Any non-null message, even
         /// an empty one, counts as a failure, whatever the Status is.
         /// </summary>
-        public bool IsStatusChangeSuccessful { get { return ( _failedMessage == null ? true : false ); } }
+        public bool IsStatusChangeSuccessful { get { return _failedMessage == null; } }
         public IUser User { get { return _user; } }
         public string FailedMessage { get { return _failedMessage; } }
 

@@ -138,7 +138,7 @@ namespace MelbeMex.Transport.CE.API.Events
             // Tasks are compared by the integer value of TaskPriority. Which way means more urgent
             // depends on how that enum is numbered. Passing a null task throws. The == operator is
             // not overloaded, so it still compares references and not priorities.
-            return ((int)a.Priority) < ((int)b.Priority);
+            return a.Priority < b.Priority;
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace MelbeMex.Transport.CE.API.Events
         /// <returns>true if the left hand side task has a higher priority</returns>
         public static bool operator >(Task a, Task b)
         {
-            return ((int)a.Priority) > ((int)b.Priority);
+            return a.Priority > b.Priority;
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace MelbeMex.Transport.CE.API.Events
         /// <returns>true if the left hand side task has a lower priority or equals</returns>
         public static bool operator <=(Task a, Task b)
         {
-            return ((int)a.Priority) <= ((int)b.Priority);
+            return a.Priority <= b.Priority;
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace MelbeMex.Transport.CE.API.Events
         /// <returns>true if the left hand side task has a higher priority or equals</returns>
         public static bool operator >=(Task a, Task b)
         {
-            return ((int)a.Priority) >= ((int)b.Priority);
+            return a.Priority >= b.Priority;
         }
     }
 }
