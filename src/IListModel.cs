@@ -32,7 +32,7 @@ namespace MelbeMex.Transport.CE.API
         /// <param name="listId">Id of list</param>
         /// <returns>Returns a list in the list model otherwise null</returns>
         /// <version>2.04.03.01.001</version>
-        IList GetPreTripList(ListId listId, ListDownloaded ListDownloaded); // public
+        IList GetPreTripList(ListId listId, ListDownloaded listDownloaded); // public
         
         /// <summary>
         /// Get a list in the list model which means the request will not be made

@@ -29,6 +29,6 @@ namespace MelbeMex.Transport.CE.API
         /// Gives the provider the fatigue type as an integer, together with the rounding flag for
         /// the logoff time.
         /// </summary>
-        void SetFatigueInfo(int intType, bool roundBackLogoffTime);
+        void SetFatigueInfo(int fatigueType, bool roundBackLogoffTime);
     }
 }

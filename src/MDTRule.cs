@@ -88,7 +88,7 @@ namespace MelbeMex.Transport.CE.API
             _reset = reset;
         }
 
-        #region Private Members
+        #region Rule Breaking
         /// <summary>
         /// Uses the given DriverPointsModel in breaking rules.
         /// </summary>
@@ -274,7 +274,7 @@ namespace MelbeMex.Transport.CE.API
         }
         #endregion
 
-        #region IEqualityModel Members
+        #region Equality Operators
 
         public static bool operator == (MDTRule rule1, MDTRule rule2)
         {
