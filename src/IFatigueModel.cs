@@ -8,7 +8,8 @@ namespace MelbeMex.Transport.CE.API
     /// The changes are reported through OnNextBreakStatusTextChanged, which passes the text, the
     /// overdue flag and the out-of-coverage flag together. SetOnBreak and SetOnNonDrivingWork each
     /// take a bool to start or stop and the time of the change. SetStationaryPeriodStart and
-    /// SetStationaryPeriodEnd mark when the vehicle stops and moves again. By the comments above,
+    /// SetStationaryPeriodEnd mark when the vehicle stops and moves again. By the comments on
+    /// NextBreakStatusTextChangedDelegate,
     /// on-break and not overdue shows green, an overdue state shows amber, and not on a break and
     /// not overdue shows white. ForceEndBreak ends the current break without any time argument.
     /// </summary>

@@ -29,10 +29,6 @@ namespace MelbeMex.Transport.CE.API.Events
 
         private AlertPriority _priority;
         private AlertStatus _status;
-        /// <summary>
-        /// The Status setter changes the state without raising AlertStarted or AlertFinished. Only
-        /// StartAlert and FinishAlert notify listeners.
-        /// </summary>
         private string _name;
         private bool _switchOnScreen;
 
@@ -48,6 +44,8 @@ namespace MelbeMex.Transport.CE.API.Events
 
         /// <summary>
         /// This is the present status of alert.
+        /// The Status setter changes the state without raising AlertStarted or AlertFinished. Only
+        /// StartAlert and FinishAlert notify listeners.
         /// </summary>
         public AlertStatus Status { get { return _status; } set { _status = value; } }
 
